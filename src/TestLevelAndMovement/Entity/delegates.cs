@@ -1,0 +1,5 @@
+namespace TestLevelAndMovement {
+    delegate void addPlayer(int playerID);
+    delegate void onClick();
+    delegate void onStart();
+}

@@ -1,0 +1,3 @@
+namespace TestLevelAndMovement.GUI {
+    internal delegate void onClick();
+}
