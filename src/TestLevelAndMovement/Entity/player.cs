@@ -161,7 +161,7 @@ namespace TestLevelAndMovement.Entity {
                 BoundingSphere transformed = mesh.BoundingSphere.Transform(modelTransforms[mesh.ParentBone.Index]);
                 sphere = BoundingSphere.CreateMerged(sphere, transformed);
             }
-            boundingSphereGround = sphere;
+            boundingSphereGround = new BoundingSphere(sphere.Center, 0.15f).Transform(Matrix.CreateScale(0.05f) * Matrix.CreateTranslation(new Vector3(position.X, position.Y-0.3f, position.Z)));
             boundingSphereOtherPlayers = sphere;
             boundingSphereOtherPlayers = boundingSphereOtherPlayers.Transform(Matrix.CreateScale(0.001f) * Matrix.CreateTranslation(new Vector3(position.X, position.Y - 0.05f, position.Z)));
         }

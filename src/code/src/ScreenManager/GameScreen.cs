@@ -148,7 +148,7 @@ namespace TestLevelAndMovement.ScreenManager
 
             if (winningOrder.Count == howManyalive)
             {
-                Setup.setScreen(new PostGameScreen((int)winningOrder[0]));
+                Setup.setScreen(new PostGameScreen(winningOrder.Count == 0 ? 0 : (int)winningOrder[0]));
             }
         }
 

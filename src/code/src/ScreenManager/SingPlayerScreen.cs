@@ -141,6 +141,12 @@ namespace TestLevelAndMovement.ScreenManager
             Setup.asset.m_ButtonClickSound.Play();
             bool removed = false;
 
+            if (playerList.Contains(playerID + 1))
+            {
+                Console.WriteLine("Remove Player {0} first", playerID + 1);
+                return;
+            }
+
             for (int x = 0; x < playerList.Count; x++)
             {
                 if (playerList[x] == playerID)

@@ -1,0 +1,2 @@
+using var game = new TestLevelAndMovement.Game1();
+game.Run();
