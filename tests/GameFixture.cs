@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
 using TestLevelAndMovement;
 using TestLevelAndMovement.ScreenManager;
 using Xunit;
@@ -53,6 +56,13 @@ namespace TestLevelAndMovement.Tests
         {
             Setup.Update(new GameTime(TimeSpan.FromSeconds(Setup.doubleCountTime), TimeSpan.FromSeconds(1 / 60.0)));
             Setup.Render();
+        }
+
+        /// <summary>holds these keys down, and no other: MonoGame's Keyboard reads the list that SDL's key events fill</summary>
+        public static void Press(params Keys[] keys)
+        {
+            typeof(Keyboard).GetMethod("SetKeys", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new List<Keys>(keys) });
         }
 
         public void Dispose()

@@ -1,5 +1,7 @@
 using System.Linq;
+using Microsoft.Xna.Framework;
 using TelvaNo.ScreenManager;
+using TestLevelAndMovement.GUI;
 using TestLevelAndMovement.ScreenManager;
 using Xunit;
 
@@ -45,6 +47,17 @@ namespace TestLevelAndMovement.Tests
                 credits.ReturnMainMenue();
                 Assert.IsType<MainMenu>(Setup.currentScreen);
                 GameFixture.Frame();
+            });
+        }
+
+        [Fact]
+        public void ALineWhoseEndsStandAtOneHeightIsDrawnFlat()
+        {
+            game.Run(() =>
+            {
+                Setup.spriteBatch.Begin();
+                Canvas.drawLine(300, 300, 320, Color.White);
+                Setup.spriteBatch.End();
             });
         }
 

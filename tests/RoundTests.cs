@@ -3,6 +3,7 @@ using System.Linq;
 using MGSkinnedModel;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
 using TelvaNo.ScreenManager;
 using TestLevelAndMovement.Entity;
 using TestLevelAndMovement.ScreenManager;
@@ -57,6 +58,11 @@ namespace TestLevelAndMovement.Tests
                     Assert.True(player.isAlive);
                     Assert.True(player.idlePlaying);
 
+                    // the hips are drawn straight above the player's place
+                    var drawn = (SkinnedEffect)Setup.content.Load<Model>(model).Meshes[0].Effects[0];
+                    Vector3 hips = Vector3.Transform(Matrix.Invert(skinning.InverseBindPose[0]).Translation, player.animation.SkinTransforms[0] * drawn.World);
+                    Assert.InRange(Vector2.Distance(new Vector2(hips.X, hips.Z), new Vector2(player.position.X, player.position.Z)), 0, 0.05f);
+
                     var bindPose = new AnimationPlayer(skinning);
                     bindPose.Update(TimeSpan.FromSeconds(0.5), Matrix.Identity);
                     player.animation.Update(TimeSpan.FromSeconds(0.5), Matrix.Identity);
@@ -90,14 +96,41 @@ namespace TestLevelAndMovement.Tests
             {
                 StartRound(1);
                 Player player = GameScreen.playerList[0];
-                // the ground check stands at 1/0.95 of the player's place, where he is drawn
-                player.position = new Vector3(113.5f, 0.2f, -118.5f) * 0.95f + new Vector3(0, 0.2f * 0.05f, 0);
+                player.position = new Vector3(112, 0.2f, -118);
+                GameFixture.Frame();
+                // from the last tile onto the platform
+                player.forceMove(new Vector3(1, 0, 0));
 
                 PostGameScreen end = PlayUntilTheRoundEnds();
 
                 Assert.True(player.hasfinished);
                 Assert.True(player.isAlive);
                 Assert.Equal(1, end.winner);
+            });
+        }
+
+        [Fact]
+        public void AGroundedPlayerWhoWalksIntoAJumpingOneStillJumpsAfterwards()
+        {
+            game.Run(() =>
+            {
+                StartRound(1, 2);
+                Player one = GameScreen.playerList[0], two = GameScreen.playerList[1];
+                Vector3 toTheRightOfOne = one.position + new Vector3(0.04f, 0, 0) - two.boundingSphereOtherPlayers.Center;
+                two.forceMove(new Vector3(toTheRightOfOne.X, 0, toTheRightOfOne.Z));
+                GameFixture.Press(Keys.RightAlt);
+                GameFixture.Frame();
+                float twoBefore = two.position.X;
+                GameFixture.Press(Keys.D);
+                GameFixture.Frame();
+                float pushed = two.position.X - twoBefore;
+                two.forceMove(new Vector3(1, 0, 1));
+                GameFixture.Press(Keys.Space);
+                GameFixture.Frame();
+                GameFixture.Press();
+
+                Assert.Equal(0.04f, pushed, 3);
+                Assert.True(one.position.Y > 0.2f);
             });
         }
 

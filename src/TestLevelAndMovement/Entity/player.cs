@@ -161,7 +161,7 @@ namespace TestLevelAndMovement.Entity {
                 BoundingSphere transformed = mesh.BoundingSphere.Transform(modelTransforms[mesh.ParentBone.Index]);
                 sphere = BoundingSphere.CreateMerged(sphere, transformed);
             }
-            boundingSphereGround = new BoundingSphere(sphere.Center, 0.15f).Transform(Matrix.CreateScale(0.05f) * Matrix.CreateTranslation(new Vector3(position.X, position.Y-0.3f, position.Z)));
+            boundingSphereGround = new BoundingSphere(new Vector3(position.X, position.Y-0.3f, position.Z), 0.15f);
             boundingSphereOtherPlayers = sphere;
             boundingSphereOtherPlayers = boundingSphereOtherPlayers.Transform(Matrix.CreateScale(0.001f) * Matrix.CreateTranslation(new Vector3(position.X, position.Y - 0.05f, position.Z)));
         }
@@ -395,7 +395,7 @@ namespace TestLevelAndMovement.Entity {
 			CheckIfInFrustum();
             hasMovedDuringFrame = false;
             hasMoved = false;
-            Matrix boneTransform = Matrix.CreateScale(0.05f) * Matrix.CreateRotationY(MathHelper.ToRadians(degrees)) * Matrix.CreateTranslation(new Vector3(position.X, position.Y, position.Z));
+            Matrix boneTransform = Matrix.CreateScale(0.05f) * Matrix.CreateRotationY(MathHelper.ToRadians(degrees)); // Draw places the figure
 			animation.Update(Setup.gameTime.ElapsedGameTime, boneTransform);
 		}
 		private void CheckIfInFrustum() {
@@ -492,7 +492,7 @@ namespace TestLevelAndMovement.Entity {
 					GameScreen.playerList[detectCollisionZ.Item2 - 1].position.Z += v.Z;
 					GameScreen.playerList[detectCollisionZ.Item2 - 1].boundingSphereOtherPlayers = GameScreen.playerList[detectCollisionZ.Item2 - 1].boundingSphereOtherPlayers.Transform(Matrix.CreateTranslation(new Vector3(0, 0, v.Z)));
 				}
-				if(hasJumped && detectCollisionZ.Item1 || detectCollisionX.Item1) {
+				if(hasJumped && (detectCollisionZ.Item1 || detectCollisionX.Item1)) {
 					if (GameScreen.playerList[collidedWith - 1].hasJumped) {
 						cancelJump = true;
 				}
@@ -550,7 +550,7 @@ namespace TestLevelAndMovement.Entity {
 		}
 		public void Render()
 		{
-			boundingSphereGround = boundingSphereGround.Transform(Matrix.CreateScale(0.05f) * Matrix.CreateTranslation(new Vector3(position.X, position.Y-0.3f, position.Z)));
+			boundingSphereGround.Center = new Vector3(position.X, position.Y-0.3f, position.Z);
 			boundingSphereGround.Radius = 0.15f;
 			if (untargatable) {
 			    if (untargatbleFrameCounter % 6 != 0 && showUntargatableFrames <= 0)

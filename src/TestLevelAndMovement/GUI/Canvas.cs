@@ -58,13 +58,13 @@ namespace TestLevelAndMovement.GUI
 
                 // draw the second part of the line 
                 int distance = yend - ybeg; // difference between the min and max
-                distance = Setup.windowSize.Width / distance; // amount of pixels until it steps another up to get a triangle
+                distance = distance == 0 ? Setup.windowSize.Width : Setup.windowSize.Width / distance; // amount of pixels until it steps another up to get a triangle
                 
                 if(i % distance == 0 && i != 0) // if it is exactly on a point where it should be down or isnt zero prevents going out of bounds
                 {
                     distanceDown -= 1; // increse the hight
                 }
-                drawPixel(i, ybeg + distanceDown, Color.White);
+                drawPixel(i, ybeg + distanceDown, col);
 
                 for (int ii = ybeg + 1 + distanceDown; ii < ybegEnd; ii++)
                 {

@@ -52,7 +52,7 @@ namespace TestLevelAndMovement.ScreenManager
                         playerList.Add(new Player(new Vector3(-0.15f, 0.2f, -5.85f), Keys.W, Keys.S, Keys.A, Keys.D, Keys.Space, Keys.E, 1));  // Spawn Platz 1
                         break; 
                     case 2:
-                        playerList.Add(new Player(new Vector3(0.87f, 0.2f, -4.87f), Keys.I, Keys.K, Keys.J, Keys.L, Keys.RightAlt, Keys.Enter, 2));  // Spawn Platz 2
+                        playerList.Add(new Player(new Vector3(0.87f, 0.2f, -4.87f), Keys.I, Keys.K, Keys.J, Keys.L, Keys.RightAlt, Keys.O, 2));  // Spawn Platz 2
                         break; 
                     case 3:
                         playerList.Add(new Player(new Vector3(-0.16f, 0.2f, -4.83f), Keys.T, Keys.G, Keys.F, Keys.H, Keys.PageDown, Keys.PageUp, 3));  // Spawn Platz 3
@@ -138,6 +138,7 @@ namespace TestLevelAndMovement.ScreenManager
             {
                 Console.WriteLine("Spieler: {0} hat gewonnen", playerCount[0]);
                 Setup.setScreen(new PostGameScreen(playerCount[0]));
+                return;
             }
             
             if (playerList.Count == 1 && playerList[0].alreadyDead == true)

@@ -72,7 +72,7 @@ namespace TestLevelAndMovement.ScreenManager
         public void Quit()
         {
             Setup.asset.m_ButtonClickSound.Play();
-            System.Environment.Exit(1); //0 === fehlerfrei , 1 === Error
+            System.Environment.Exit(0); //0 === fehlerfrei , 1 === Error
         }
 
         public void Settings()
