@@ -1,6 +1,5 @@
 using System.Linq;
 using Microsoft.Xna.Framework;
-using TelvaNo.ScreenManager;
 using TestLevelAndMovement.GUI;
 using TestLevelAndMovement.ScreenManager;
 using Xunit;

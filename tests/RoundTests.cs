@@ -4,7 +4,6 @@ using MGSkinnedModel;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using TelvaNo.ScreenManager;
 using TestLevelAndMovement.Entity;
 using TestLevelAndMovement.ScreenManager;
 using Xunit;

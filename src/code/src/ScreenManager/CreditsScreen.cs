@@ -1,4 +1,4 @@
-namespace TelvaNo.ScreenManager
+namespace TestLevelAndMovement.ScreenManager
 {
     public class CreditsScreen : TextScreen
     {

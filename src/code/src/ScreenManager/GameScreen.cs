@@ -8,7 +8,6 @@ using TestLevelAndMovement.Resources.Models;
 using TestLevelAndMovement.Entity;
 using TestLevelAndMovement.World;
 using Microsoft.Xna.Framework.Content;
-using TelvaNo.ScreenManager;
 
 
 namespace TestLevelAndMovement.ScreenManager

@@ -9,7 +9,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
 using TestLevelAndMovement.GUI;
-using TelvaNo.ScreenManager;
 
 
 namespace TestLevelAndMovement.ScreenManager

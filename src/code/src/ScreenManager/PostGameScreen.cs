@@ -1,4 +1,4 @@
-namespace TelvaNo.ScreenManager
+namespace TestLevelAndMovement.ScreenManager
 {
     /// <summary>
     /// the screen after a round: winner is the number of the winning player, 0 when nobody won

@@ -1,4 +1,4 @@
-namespace TelvaNo.ScreenManager
+namespace TestLevelAndMovement.ScreenManager
 {
     /// <summary>
     /// the keys of each player, as GameScreen binds them

@@ -1,10 +1,8 @@
 using Microsoft.Xna.Framework;
 
-using TestLevelAndMovement;
 using TestLevelAndMovement.GUI;
-using TestLevelAndMovement.ScreenManager;
 
-namespace TelvaNo.ScreenManager
+namespace TestLevelAndMovement.ScreenManager
 {
     /// <summary>
     /// a screen that shows a title and some lines of text, and leads back to the main menue
