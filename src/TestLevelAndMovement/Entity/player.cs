@@ -103,9 +103,6 @@ namespace TestLevelAndMovement.Entity {
 			animation = new AnimationPlayer(skinningData);
 			idlePlaying = true;
 			movingPlaying = false; ;
-
-			Matrix[] bindPose = new Matrix[model.Bones.Count];
-			model.CopyAbsoluteBoneTransformsTo(bindPose);
 		}
 		private void LoadModel() {
 			switch (playerID) {
@@ -343,7 +340,7 @@ namespace TestLevelAndMovement.Entity {
             }
         }
         private void CheckFalling() {
-			if(!checkCollision(new Vector3(position.X, position.Y, position.Z)) && !hasJumped && !hasentMoved) {
+			if(!checkCollision(position) && !hasJumped && !hasentMoved) {
 				move(new Vector3(0, -5, 0) * velocity);
 				enableJumping = false;
 				if(position.Y < -3) {
@@ -462,7 +459,7 @@ namespace TestLevelAndMovement.Entity {
 		}
 		public void forceMove(Vector3 v) {
 			position += v;
-			boundingSphereOtherPlayers = boundingSphereOtherPlayers.Transform(Matrix.CreateTranslation(new Vector3(v.X, v.Y, v.Z)));
+			boundingSphereOtherPlayers = boundingSphereOtherPlayers.Transform(Matrix.CreateTranslation(v));
 		}
 		private void move(Vector3 v, int param = 0) {
 			Tuple<bool, int> detectCollisionX = checkCollisionPlayer(new Vector3(position.X + v.X, position.Y, position.Z));

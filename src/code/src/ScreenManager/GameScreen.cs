@@ -99,8 +99,6 @@ namespace TestLevelAndMovement.ScreenManager
 
         private void UpdatePlayers() // Jeder Player und seine einstellungen
         {
-            int tempPlayer = 1;
-
             foreach (Player player in playerList)
             {
                 if(player.position.Y < -2.0f && player.playDeathSound)
@@ -113,7 +111,7 @@ namespace TestLevelAndMovement.ScreenManager
                 {
                     player.alreadyDead = true;
                     howManyalive -= 1;
-                    playerCount.Remove((int)player.playerID);
+                    playerCount.Remove(player.playerID);
                 }else if (player.position.Y > -10.0f)
                 {
                     player.Update();
@@ -124,8 +122,6 @@ namespace TestLevelAndMovement.ScreenManager
                     player.winHandled = true;
                     winningOrder.Add((uint)player.playerID);
                 }
-
-                tempPlayer += 1;
             }
         }
 
