@@ -19,7 +19,7 @@ namespace TestLevelAndMovement
         public BoundingFrustum frustum;
 
         float yRotation;
-        float zRotation;
+        float xRotation;
         
 
         public Camera(Vector3 cameraPosition, float velocity, float rotationSpeed)
@@ -29,10 +29,10 @@ namespace TestLevelAndMovement
             this.velocity = velocity;
             this.rotationSpeed = rotationSpeed;
 
-            zRotation = MathHelper.ToRadians(-25);
+            xRotation = MathHelper.ToRadians(-25);
             yRotation = MathHelper.ToRadians(-45);
 
-            rotation = Matrix.CreateRotationX(zRotation) * Matrix.CreateRotationY(yRotation);
+            rotation = Matrix.CreateRotationX(xRotation) * Matrix.CreateRotationY(yRotation);
 
             Vector3 transformedReference =
                 Vector3.Transform(new Vector3(0, 0, -1), rotation);
@@ -52,7 +52,7 @@ namespace TestLevelAndMovement
 
         public void UpdateMatrices()
         {
-            rotation = Matrix.CreateRotationX(zRotation) * Matrix.CreateRotationY(yRotation);
+            rotation = Matrix.CreateRotationX(xRotation) * Matrix.CreateRotationY(yRotation);
 
             Vector3 transformedReference =
                 Vector3.Transform(new Vector3(0, 0, -1), rotation);

@@ -26,14 +26,14 @@ namespace TestLevelAndMovement.ScreenManager
         
         public int m_InitCount = 0;
 
-        private List<int> playerCount = new List<int>();
+        private List<int> playerIDs = new List<int>();
         private List<uint> winningOrder = new List<uint>(); 
         
 
-        public GameScreen(List<int> playerCount)
+        public GameScreen(List<int> playerIDs)
         {
-            this.playerCount = playerCount;
-            howManyalive = playerCount.Count; 
+            this.playerIDs = playerIDs;
+            howManyalive = playerIDs.Count; 
         }
 
         public override void Init()
@@ -43,7 +43,7 @@ namespace TestLevelAndMovement.ScreenManager
             playerList = new List<Player>();
 
             // Player Spawning Position
-            foreach(var player in playerCount)
+            foreach(var player in playerIDs)
             {
                 switch (player)
                 {
@@ -111,7 +111,7 @@ namespace TestLevelAndMovement.ScreenManager
                 {
                     player.alreadyDead = true;
                     howManyalive -= 1;
-                    playerCount.Remove(player.playerID);
+                    playerIDs.Remove(player.playerID);
                 }else if (player.position.Y > -10.0f)
                 {
                     player.Update();
@@ -131,8 +131,8 @@ namespace TestLevelAndMovement.ScreenManager
             //Check for Winner
             if(playerList.Count > 1 && howManyalive == 1)
             {
-                Console.WriteLine("Spieler: {0} hat gewonnen", playerCount[0]);
-                Setup.setScreen(new PostGameScreen(playerCount[0]));
+                Console.WriteLine("Spieler: {0} hat gewonnen", playerIDs[0]);
+                Setup.setScreen(new PostGameScreen(playerIDs[0]));
                 return;
             }
             
